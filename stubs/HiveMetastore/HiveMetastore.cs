@@ -1,3 +1,5 @@
+// Stand-in for Hive's metastore (a Java server not available here): the in-memory
+// ThriftHiveMetastore.Iface that Program serves.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace Apache.Hadoop.Hive
 {
-  // In-memory metastore. Every call holds one (reentrant) lock. Object names ignore case.
+  // Every call holds one (reentrant) lock. Object names ignore case.
   public class HiveMetastore : ThriftHiveMetastore.Iface
   {
     private static readonly Func<string, Exception> NoSuch = m => new NoSuchObjectException(m);
