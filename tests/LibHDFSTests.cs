@@ -3,8 +3,11 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Threading.Tasks;
 using Apache.Hadoop.Thriftfs.Api;
 using Apache.Hadoop.Thriftfs.Gateway;
+using Thrift;
+using Thrift.Protocol;
 using Thrift.Server;
 using Thrift.Transport;
 using Xunit;
@@ -24,11 +27,23 @@ namespace Tests
       Directory.Delete(root, true);
     }
 
-    private string RunProgram()
+    /// <summary>
+    /// A gateway that takes the call and never answers.
+    /// </summary>
+    private class Unanswering : TProcessor
+    {
+      public bool Process(TProtocol iprot, TProtocol oprot)
+      {
+        Thread.Sleep(Timeout.Infinite);
+        return false;
+      }
+    }
+
+    private string RunProgram(TProcessor gateway = null)
     {
       TServerSocket socket = new TServerSocket(HdfsGateway.Port);
       socket.Listen();
-      TThreadPoolServer server = new TThreadPoolServer(new HdfsGateway(root), socket);
+      TThreadPoolServer server = new TThreadPoolServer(gateway ?? new HdfsGateway(root), socket);
       new Thread(server.Serve) { IsBackground = true }.Start();
       TextWriter console = Console.Out;
       StringWriter output = new StringWriter();
@@ -63,6 +78,15 @@ namespace Tests
     {
       ThriftIOException e = Assert.Throws<ThriftIOException>(() => RunProgram());
       Assert.Contains("/user/root", e.Message);
+    }
+
+    [Fact]
+    public void UnansweredCallGivesUpAfterTheTimeout()
+    {
+      Task run = Task.Run(() => RunProgram(new Unanswering()));
+
+      Assert.Equal(0, Task.WaitAny(new[] { run }, 30000));
+      Assert.IsType<IOException>(run.Exception.InnerException);
     }
   }
 }

@@ -58,12 +58,17 @@ namespace Apache.Hadoop.Thriftfs.Gateway
 
     private List<FileStatus> ListStatus(string path)
     {
-      DirectoryInfo dir = new DirectoryInfo(Path.Combine(root, path.TrimStart('/')));
-      if (!dir.Exists) {
+      string full = Path.GetFullPath(Path.Combine(root, path.TrimStart('/')));
+      string inRoot = Path.GetRelativePath(root, full);
+      // A path that leaves the root names nothing; a file lists as itself.
+      FileSystemInfo[] entries = inRoot == ".." || inRoot.StartsWith(".." + Path.DirectorySeparatorChar) ? null
+        : Directory.Exists(full) ? new DirectoryInfo(full).GetFileSystemInfos()
+        : File.Exists(full) ? new FileSystemInfo[] { new FileInfo(full) } : null;
+      if (entries == null) {
         throw new ThriftIOException { message = "File " + path + " does not exist." };
       }
-      return dir.GetFileSystemInfos().OrderBy(e => e.Name, StringComparer.Ordinal).Select(e => new FileStatus {
-        path = path.TrimEnd('/') + "/" + e.Name,
+      return entries.OrderBy(e => e.Name, StringComparer.Ordinal).Select(e => new FileStatus {
+        path = "/" + Path.GetRelativePath(root, e.FullName).Replace(Path.DirectorySeparatorChar, '/'),
         length = e is FileInfo ? ((FileInfo)e).Length : 0,
         isdir = e is DirectoryInfo,
         modification_time = new DateTimeOffset(e.LastWriteTimeUtc).ToUnixTimeMilliseconds(),

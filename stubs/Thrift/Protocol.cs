@@ -3,6 +3,7 @@
 // asynchronous TBinaryProtocol and waits for it.
 extern alias ApacheThrift;
 
+using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using AT = ApacheThrift::Thrift.Protocol;
@@ -103,14 +104,22 @@ namespace Thrift.Protocol
 
     public TTransport Transport { get; private set; }
 
-    internal static void Wait(Task task)
+    /// <summary>
+    /// Waits for the task, but no longer than timeout milliseconds when that is above 0.
+    /// </summary>
+    internal static void Wait(Task task, int timeout = 0)
     {
+      if (timeout > 0 && Task.WaitAny(new[] { task }, timeout) < 0) {
+        throw new IOException("Timed out after " + timeout + " ms");
+      }
       task.GetAwaiter().GetResult();
     }
 
-    internal static T Wait<T>(ValueTask<T> task)
+    internal static T Wait<T>(ValueTask<T> task, int timeout = 0)
     {
-      return task.AsTask().GetAwaiter().GetResult();
+      Task<T> t = task.AsTask();
+      Wait(t, timeout);
+      return t.GetAwaiter().GetResult();
     }
 
     public void WriteMessageBegin(TMessage message)
@@ -162,7 +171,7 @@ namespace Thrift.Protocol
 
     public TMessage ReadMessageBegin()
     {
-      ATE.TMessage message = Wait(inner.ReadMessageBeginAsync(CancellationToken.None));
+      ATE.TMessage message = Wait(inner.ReadMessageBeginAsync(CancellationToken.None), Transport.ReadTimeout);
       return new TMessage(message.Name, (TMessageType)message.Type, message.SeqID);
     }
 
@@ -177,7 +186,7 @@ namespace Thrift.Protocol
 
     public TField ReadFieldBegin()
     {
-      ATE.TField field = Wait(inner.ReadFieldBeginAsync(CancellationToken.None));
+      ATE.TField field = Wait(inner.ReadFieldBeginAsync(CancellationToken.None), Transport.ReadTimeout);
       return new TField(field.Name, (TType)field.Type, field.ID);
     }
 
@@ -185,7 +194,7 @@ namespace Thrift.Protocol
 
     public TList ReadListBegin()
     {
-      ATE.TList list = Wait(inner.ReadListBeginAsync(CancellationToken.None));
+      ATE.TList list = Wait(inner.ReadListBeginAsync(CancellationToken.None), Transport.ReadTimeout);
       return new TList((TType)list.ElementType, list.Count);
     }
 
@@ -193,21 +202,21 @@ namespace Thrift.Protocol
 
     public TMap ReadMapBegin()
     {
-      ATE.TMap map = Wait(inner.ReadMapBeginAsync(CancellationToken.None));
+      ATE.TMap map = Wait(inner.ReadMapBeginAsync(CancellationToken.None), Transport.ReadTimeout);
       return new TMap((TType)map.KeyType, (TType)map.ValueType, map.Count);
     }
 
     public void ReadMapEnd() { Wait(inner.ReadMapEndAsync(CancellationToken.None)); }
 
-    public bool ReadBool() { return Wait(inner.ReadBoolAsync(CancellationToken.None)); }
+    public bool ReadBool() { return Wait(inner.ReadBoolAsync(CancellationToken.None), Transport.ReadTimeout); }
 
-    public short ReadI16() { return Wait(inner.ReadI16Async(CancellationToken.None)); }
+    public short ReadI16() { return Wait(inner.ReadI16Async(CancellationToken.None), Transport.ReadTimeout); }
 
-    public int ReadI32() { return Wait(inner.ReadI32Async(CancellationToken.None)); }
+    public int ReadI32() { return Wait(inner.ReadI32Async(CancellationToken.None), Transport.ReadTimeout); }
 
-    public long ReadI64() { return Wait(inner.ReadI64Async(CancellationToken.None)); }
+    public long ReadI64() { return Wait(inner.ReadI64Async(CancellationToken.None), Transport.ReadTimeout); }
 
-    public string ReadString() { return Wait(inner.ReadStringAsync(CancellationToken.None)); }
+    public string ReadString() { return Wait(inner.ReadStringAsync(CancellationToken.None), Transport.ReadTimeout); }
   }
 
   public class TBinaryProtocol : TProtocol
@@ -222,7 +231,7 @@ namespace Thrift.Protocol
   {
     public static void Skip(TProtocol prot, TType type)
     {
-      TProtocol.Wait(AT.Utilities.TProtocolUtil.SkipAsync(prot.inner, (ATE.TType)type, CancellationToken.None));
+      TProtocol.Wait(AT.Utilities.TProtocolUtil.SkipAsync(prot.inner, (ATE.TType)type, CancellationToken.None), prot.Transport.ReadTimeout);
     }
   }
 }

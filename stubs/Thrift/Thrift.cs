@@ -29,7 +29,7 @@ namespace Thrift
 
     public static TApplicationException Read(TProtocol iprot)
     {
-      AT.TApplicationException x = TProtocol.Wait(AT.TApplicationException.ReadAsync(iprot.inner, CancellationToken.None));
+      AT.TApplicationException x = TProtocol.Wait(AT.TApplicationException.ReadAsync(iprot.inner, CancellationToken.None), iprot.Transport.ReadTimeout);
       return new TApplicationException((ExceptionType)x.Type, x.Message);
     }
 

@@ -11,13 +11,25 @@ namespace Thrift.Transport
   public class TTransport
   {
     internal readonly AT.TTransport inner;
+    private readonly TTransport under;
+    internal int timeout;
 
-    internal TTransport(AT.TTransport inner)
+    internal TTransport(AT.TTransport inner, TTransport under = null)
     {
       this.inner = inner;
+      this.under = under;
     }
 
-    public void Open() { TProtocol.Wait(inner.OpenAsync(CancellationToken.None)); }
+    /// <summary>
+    /// Milliseconds that a connect or a read may wait, 0 for no limit. A transport that wraps
+    /// another keeps the timeout of the one under it.
+    /// </summary>
+    internal int ReadTimeout
+    {
+      get { return under != null ? under.ReadTimeout : timeout; }
+    }
+
+    public void Open() { TProtocol.Wait(inner.OpenAsync(CancellationToken.None), ReadTimeout); }
 
     public void Close() { inner.Close(); }
 
@@ -36,14 +48,14 @@ namespace Thrift.Transport
     /// </summary>
     public int Timeout
     {
-      set { ((AT.Client.TSocketTransport)inner).Timeout = value; }
+      set { timeout = value; }
     }
   }
 
   public class TBufferedTransport : TTransport
   {
     public TBufferedTransport(TTransport transport)
-      : base(new AT.TBufferedTransport(transport.inner))
+      : base(new AT.TBufferedTransport(transport.inner), transport)
     {
     }
   }
