@@ -1,12 +1,161 @@
+using System;
 using System.Collections.Generic;
+using System.Text;
 using Thrift.Protocol;
 
 namespace Apache.Hadoop.Hive
 {
   public partial class ThriftHiveMetastore {
 
-    public partial class create_database_result
+    #if !SILVERLIGHT
+    [Serializable]
+    #endif
+    public class create_database_args : Thrift.Protocol.TBase
     {
+      private Database _database;
+
+      public Database Database
+      {
+        get
+        {
+          return _database;
+        }
+        set
+        {
+          __isset.database = true;
+          this._database = value;
+        }
+      }
+
+
+      public Isset __isset;
+      #if !SILVERLIGHT
+      [Serializable]
+      #endif
+      public struct Isset {
+        public bool database;
+      }
+
+      public create_database_args() {
+      }
+
+      public void Read (Thrift.Protocol.TProtocol iprot)
+      {
+        TField field;
+        iprot.ReadStructBegin();
+        while (true)
+        {
+          field = iprot.ReadFieldBegin();
+          if (field.Type == TType.Stop) { 
+            break;
+          }
+          switch (field.ID)
+          {
+            case 1:
+              if (field.Type == TType.Struct) {
+                Database = new Database();
+                Database.Read(iprot);
+              } else { 
+                TProtocolUtil.Skip(iprot, field.Type);
+              }
+              break;
+            default: 
+              TProtocolUtil.Skip(iprot, field.Type);
+              break;
+          }
+          iprot.ReadFieldEnd();
+        }
+        iprot.ReadStructEnd();
+      }
+
+      public void Write(Thrift.Protocol.TProtocol oprot) {
+        TStruct struc = new TStruct("create_database_args");
+        oprot.WriteStructBegin(struc);
+        TField field = new TField();
+        if (Database != null && __isset.database) {
+          field.Name = "database";
+          field.Type = TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          Database.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+        oprot.WriteFieldStop();
+        oprot.WriteStructEnd();
+      }
+
+      public override string ToString() {
+        StringBuilder __sb = new StringBuilder("create_database_args(");
+        __sb.Append("Database: ");
+        __sb.Append(Database== null ? "<null>" : Database.ToString());
+        __sb.Append(")");
+        return __sb.ToString();
+      }
+
+    }
+
+
+    #if !SILVERLIGHT
+    [Serializable]
+    #endif
+    public partial class create_database_result : Thrift.Protocol.TBase
+    {
+      private AlreadyExistsException _o1;
+      private InvalidObjectException _o2;
+      private MetaException _o3;
+
+      public AlreadyExistsException O1
+      {
+        get
+        {
+          return _o1;
+        }
+        set
+        {
+          __isset.o1 = true;
+          this._o1 = value;
+        }
+      }
+
+      public InvalidObjectException O2
+      {
+        get
+        {
+          return _o2;
+        }
+        set
+        {
+          __isset.o2 = true;
+          this._o2 = value;
+        }
+      }
+
+      public MetaException O3
+      {
+        get
+        {
+          return _o3;
+        }
+        set
+        {
+          __isset.o3 = true;
+          this._o3 = value;
+        }
+      }
+
+      public Isset __isset;
+      #if !SILVERLIGHT
+      [Serializable]
+      #endif
+      public struct Isset {
+        public bool o1;
+        public bool o2;
+        public bool o3;
+      }
+
+      public create_database_result() {
+      }
+
       public void Read(TProtocol iprot)
       {
         FieldCodec.Read(this, iprot);
