@@ -20,15 +20,15 @@ namespace Lib.HDFS.Test
             // seconds.
             transport.Timeout = 10000;
             TBufferedTransport bufferTransport = new TBufferedTransport(transport);
-            TBinaryProtocol protol = new TBinaryProtocol(bufferTransport);
-            ThriftHadoopFileSystem.Client client = new ThriftHadoopFileSystem.Client(protol);
+            TBinaryProtocol protocol = new TBinaryProtocol(bufferTransport);
+            ThriftHadoopFileSystem.Client client = new ThriftHadoopFileSystem.Client(protocol);
             // Opening the buffered wrapper also opens the socket under it, so the client can send
             // only after this.
             bufferTransport.Open();
-            List<global::Apache.Hadoop.Thriftfs.Api.FileStatus> a1 = client.listStatus(new  global::Apache.Hadoop.Thriftfs.Api.Pathname() { pathname="/user/root"});
-            foreach (var a in a1)
+            List<FileStatus> statuses = client.listStatus(new Pathname() { pathname="/user/root"});
+            foreach (var status in statuses)
             {
-                Console.WriteLine(a);
+                Console.WriteLine(status);
             }
             // Close is skipped if listStatus throws.
             bufferTransport.Close();
